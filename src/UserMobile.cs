@@ -80,6 +80,22 @@ namespace GALREVAN.ProductTraceability.Entities.Model
     }
 
     /// <summary>
+    /// Further user details carried in registration requests and replies. No caller reads or
+    /// writes a member of it, so it has none.
+    /// </summary>
+    public class UserDetail
+    {
+    }
+
+    /// <summary>
+    /// A second user profile carried in registration requests and replies. No caller reads or
+    /// writes a member of it, so it has none.
+    /// </summary>
+    public class UserProfile2
+    {
+    }
+
+    /// <summary>
     /// Values are explicit and not contiguous (0, 1, 15, 27), so renumbering a member changes what
     /// a stored or serialized number means. A number outside this set still casts to the enum
     /// without error.
