@@ -1,5 +1,4 @@
 using GALREVAN.Framework.Entities.Metadata;
-using GALREVAN.ProductTraceability.Entities.Model;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
